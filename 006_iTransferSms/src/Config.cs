@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
 using JcControl;
+using iTransferContact;
 
 namespace iTransferSms {
     public class Config : JcConfig {

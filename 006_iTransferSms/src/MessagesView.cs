@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing.Text;
 using IPod;
+using Message = IPod.Message;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Reflection;
