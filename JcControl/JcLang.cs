@@ -31,13 +31,14 @@ namespace JcControl {
 		/// </summary>
 		public static string GetString(string key) {
 			if (_strings == null) {
-				_strings = new Dictionary<string, string>();
+				Dictionary<string, string> strings = new Dictionary<string, string>();
 				foreach (string line in File.ReadAllLines(Path.Combine(JcUtility.ShippedFolder("Languages"), _language + ".lang"), Encoding.UTF8)) {
 					int i = line.IndexOf('=');
 					if (i > 0) {
-						_strings[line.Substring(0, i).Trim()] = line.Substring(i + 1).Trim();
+						strings[line.Substring(0, i).Trim()] = line.Substring(i + 1).Trim();
 					}
 				}
+				_strings = strings;
 			}
 
 			string text;

@@ -44,7 +44,7 @@ namespace JcControl {
 		}
 
 		internal static string ShippedFolder(string name) {
-			return Path.Combine(Path.GetDirectoryName(typeof(JcUtility).Assembly.Location), name);
+			return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
 		}
 
 		/// <summary>
