@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.IO;
 
 namespace JcControl {
@@ -35,10 +36,18 @@ namespace JcControl {
 			int[] dstY = { rect.Top, rect.Top + top, rect.Bottom - bottom, rect.Bottom };
 			for (int row = 0; row < 3; row++) {
 				for (int col = 0; col < 3; col++) {
-					g.DrawImage(image,
-						Rectangle.FromLTRB(dstX[col], dstY[row], dstX[col + 1], dstY[row + 1]),
-						Rectangle.FromLTRB(srcX[col], srcY[row], srcX[col + 1], srcY[row + 1]),
-						GraphicsUnit.Pixel);
+					Rectangle src = Rectangle.FromLTRB(srcX[col], srcY[row], srcX[col + 1], srcY[row + 1]);
+					Rectangle dst = Rectangle.FromLTRB(dstX[col], dstY[row], dstX[col + 1], dstY[row + 1]);
+					if (src.Width <= 0 || src.Height <= 0 || dst.Width <= 0 || dst.Height <= 0) {
+						continue;
+					}
+					// A brush maps the piece onto dst: libgdiplus stretches a source rectangle that
+					// DrawImage is given in one direction only wrongly.
+					using (TextureBrush brush = new TextureBrush(image, src)) {
+						brush.ScaleTransform((float)dst.Width / src.Width, (float)dst.Height / src.Height);
+						brush.TranslateTransform(dst.X, dst.Y, MatrixOrder.Append);
+						g.FillRectangle(brush, dst);
+					}
 				}
 			}
 		}
