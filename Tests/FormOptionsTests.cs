@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 using IPod;
@@ -28,7 +30,6 @@ namespace Tests {
 
 			using (FormOptions form = Open(config)) {
 				Assert.Equal("Options", form.Text);
-				Assert.Equal("Select backup folder", JcLang.GetString("SelectBackupFolder"));
 				Assert.Equal("Voice Memos:", Get<Label>(form, "lblVoiceMemos").Text);
 				Assert.Equal("English", Get<ComboBox>(form, "cmbLanguage").SelectedItem);
 				Assert.Equal("Default", Get<ComboBox>(form, "cmbSkin").SelectedItem);
@@ -80,6 +81,55 @@ namespace Tests {
 				Assert.Equal(Color.Black, Get<TextBox>(form, "tbMovies").ForeColor);
 			}
 			File.Delete(file);
+		}
+
+		[Fact]
+		public void FolderButtonOpensABrowserOnThatFolder() {
+			string folder = Path.Combine(Path.GetTempPath(), "browse test", "Music");
+			Config config = new Config();
+			config.MusicBackupLocation = folder;
+			string description = null;
+
+			using (FormOptions form = Open(config))
+			using (Timer timer = new Timer()) {
+				// The browser is modal: the timer answers it from inside its loop.
+				timer.Interval = 200;
+				timer.Tick += (sender, e) => {
+					timer.Stop();
+					Form browser = Application.OpenForms.Cast<Form>().Last();
+					description = browser.Controls.OfType<Label>().First().Text;
+					((Button)browser.AcceptButton).PerformClick();
+				};
+				timer.Start();
+				Get<Button>(form, "btnMusic").PerformClick();
+
+				Assert.Equal("Select backup folder", description);
+				Assert.True(Directory.Exists(folder));
+				Assert.Equal(folder, Get<TextBox>(form, "tbMusic").Text);
+				Assert.Equal(Color.Black, Get<TextBox>(form, "tbMusic").ForeColor);
+			}
+			Directory.Delete(Path.GetDirectoryName(folder), true);
+		}
+
+		[Fact]
+		public void CaptionsComeFromTheLanguageHandedOn() {
+			string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Languages", "Test.lang");
+			File.WriteAllText(file, "OptionsCaption=Optionen\nLabelMusic = Musik:\n");
+			try {
+				Config config = new Config();
+				config.Language = "Test";
+				JcLang.Language = config.Language;
+
+				using (FormOptions form = Open(config)) {
+					Assert.Equal("Optionen", form.Text);
+					Assert.Equal("Musik:", Get<Label>(form, "lblMusic").Text);
+					Assert.Equal(new object[] { "English", "Test" }, Get<ComboBox>(form, "cmbLanguage").Items.Cast<object>());
+					Assert.Equal("Test", Get<ComboBox>(form, "cmbLanguage").SelectedItem);
+				}
+			} finally {
+				JcLang.Language = "English";
+				File.Delete(file);
+			}
 		}
 	}
 }
