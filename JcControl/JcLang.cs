@@ -27,12 +27,14 @@ namespace JcControl {
 		}
 
 		/// <summary>
-		/// The current language's string for key, or the key itself where the file has none.
+		/// The current language's string for key, or the key itself where the language's file has none
+		/// or is missing.
 		/// </summary>
 		public static string GetString(string key) {
 			if (_strings == null) {
 				Dictionary<string, string> strings = new Dictionary<string, string>();
-				foreach (string line in File.ReadAllLines(Path.Combine(JcUtility.ShippedFolder("Languages"), _language + ".lang"), Encoding.UTF8)) {
+				string file = Path.Combine(JcUtility.ShippedFolder("Languages"), _language + ".lang");
+				foreach (string line in File.Exists(file) ? File.ReadAllLines(file, Encoding.UTF8) : new string[0]) {
 					int i = line.IndexOf('=');
 					if (i > 0) {
 						strings[line.Substring(0, i).Trim()] = line.Substring(i + 1).Trim();

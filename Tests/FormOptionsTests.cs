@@ -57,6 +57,27 @@ namespace Tests {
 		}
 
 		[Fact]
+		public void OkKeepsAStoredLanguageAndSkinThatAreNotListed() {
+			Config config = new Config();
+			config.Language = "Gone";
+			config.Skin = "Gone";
+			JcLang.Language = config.Language;
+
+			try {
+				using (FormOptions form = Open(config)) {
+					Assert.Equal("OptionsCaption", form.Text);
+					Get<Button>(form, "btnOk").PerformClick();
+				}
+			} finally {
+				JcLang.Language = "English";
+			}
+
+			Config again = new Config();
+			Assert.Equal("Gone", again.Language);
+			Assert.Equal("Gone", again.Skin);
+		}
+
+		[Fact]
 		public void CancelStoresNothing() {
 			using (FormOptions form = Open(new Config())) {
 				Get<RadioButton>(form, "rbCopyRuleSkip").Checked = true;

@@ -177,11 +177,11 @@ namespace iTransferMusic {
 
 		/// <summary>
 		/// Runs before the form closes, because btnOk's DialogResult is OK. Any value the user did
-		/// not change is written back unchanged.
+		/// not change is written back unchanged, as is a stored language or skin that is not listed.
 		/// </summary>
 		private void btnOk_Click(object sender, EventArgs e) {
-			this._config.Language = this.cmbLanguage.SelectedItem.ToString();
-			this._config.Skin = this.cmbSkin.SelectedItem.ToString();
+			this._config.Language = (this.cmbLanguage.SelectedItem ?? this._config.Language).ToString();
+			this._config.Skin = (this.cmbSkin.SelectedItem ?? this._config.Skin).ToString();
 			this._config.ShowExportFinishedMessageBox = this.cbShowExportFinishedMessageBox.Checked;
 			this._config.AutoUpdate = this.cbAutoUpdate.Checked;
 

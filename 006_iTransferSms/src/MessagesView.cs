@@ -65,9 +65,11 @@ namespace iTransferSms
             float top = this.Padding.Top;
             foreach (Message m in this._messages)
             {
-                StringFormat sf = new StringFormat();
-                sf.Alignment = StringAlignment.Center;
-                e.Graphics.DrawString(m.Date.ToString("g"), this.Font, Brushes.DimGray, new RectangleF(this.Padding.Left, top, this.Width - this.Padding.Left - this.Padding.Right, this.Height - top - this.Padding.Bottom), sf);
+                using (StringFormat sf = new StringFormat())
+                {
+                    sf.Alignment = StringAlignment.Center;
+                    e.Graphics.DrawString(m.Date.ToString("g"), this.Font, Brushes.DimGray, new RectangleF(this.Padding.Left, top, this.Width - this.Padding.Left - this.Padding.Right, this.Height - top - this.Padding.Bottom), sf);
+                }
                 float dw = e.Graphics.MeasureString(m.Date.ToString("g"), this.Font, this.Width).Height;
                 top += dw + PaddingInner;
                 // Any flag other than Incoming is drawn as a sent message on the right.
