@@ -70,19 +70,19 @@ namespace iTransferSms
                     sf.Alignment = StringAlignment.Center;
                     e.Graphics.DrawString(m.Date.ToString("g"), this.Font, Brushes.DimGray, new RectangleF(this.Padding.Left, top, this.Width - this.Padding.Left - this.Padding.Right, this.Height - top - this.Padding.Bottom), sf);
                 }
-                float dw = e.Graphics.MeasureString(m.Date.ToString("g"), this.Font, this.Width).Height;
-                top += dw + PaddingInner;
+                float dateHeight = e.Graphics.MeasureString(m.Date.ToString("g"), this.Font, this.Width).Height;
+                top += dateHeight + PaddingInner;
                 // Any flag other than Incoming is drawn as a sent message on the right.
                 if (m.Flags == MessageFlags.Incoming)
                 {
                     SizeF size = e.Graphics.MeasureString(m.Text, this.Font, maxWidth - MessageReceiveLeft - MessageReceiveRight);
                     int w = (int) size.Width;
-                    int l = (int) size.Height;
-                    Rectangle rect = new Rectangle(this.Padding.Left, (int) top, w + MessageReceiveLeft + MessageReceiveRight, l + MessageReceiveTop + MessageReceiveBottom);
+                    int h = (int) size.Height;
+                    Rectangle rect = new Rectangle(this.Padding.Left, (int) top, w + MessageReceiveLeft + MessageReceiveRight, h + MessageReceiveTop + MessageReceiveBottom);
                     // The four margins passed here are the ones added to the text size, so the
                     // text sits inside them.
                     JcControl.JcUtility.DrawIamge(e.Graphics, rect, ImageReceive, MessageReceiveLeft, MessageReceiveRight, MessageReceiveTop, MessageReceiveBottom);
-                    Rectangle text = new Rectangle(rect.Left + MessageReceiveLeft, rect.Top + MessageReceiveTop, w, l);
+                    Rectangle text = new Rectangle(rect.Left + MessageReceiveLeft, rect.Top + MessageReceiveTop, w, h);
                     // The measured size was truncated to whole pixels, so one pixel is added on
                     // each side to keep the text from wrapping differently when drawn.
                     text.Inflate(1, 1);
@@ -93,12 +93,12 @@ namespace iTransferSms
                 {
                     SizeF size = e.Graphics.MeasureString(m.Text, this.Font, maxWidth - MessageSendLeft - MessageSendRight);
                     int w = (int) size.Width;
-                    int l = (int) size.Height;
+                    int h = (int) size.Height;
                     // Right-aligned: the bubble's left edge is the width minus the bubble width
                     // minus the right padding.
-                    Rectangle rect = new Rectangle((int) (this.Width - w - MessageSendLeft - MessageSendRight) - this.Padding.Right, (int) top, w + MessageSendLeft + MessageSendRight, l + MessageSendTop + MessageSendBottom);
+                    Rectangle rect = new Rectangle(this.Width - w - MessageSendLeft - MessageSendRight - this.Padding.Right, (int) top, w + MessageSendLeft + MessageSendRight, h + MessageSendTop + MessageSendBottom);
                     JcControl.JcUtility.DrawIamge(e.Graphics, rect, ImageSend, MessageSendLeft, MessageSendRight, MessageSendTop, MessageSendBottom);
-                    Rectangle text = new Rectangle(rect.Left + MessageSendLeft, rect.Top + MessageSendTop, w, l);
+                    Rectangle text = new Rectangle(rect.Left + MessageSendLeft, rect.Top + MessageSendTop, w, h);
                     text.Inflate(1, 1);
                     e.Graphics.DrawString(m.Text, this.Font, Brushes.Black, text);
                     top += rect.Height + PaddingInner;
